@@ -1,4 +1,4 @@
-// Stand-in for the host program that loads the plug-ins: only what they call, and what runs them.
+// Stand-in for the host program that loads the plug-ins, with only what they use.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,12 +34,11 @@ namespace MathProcessor
 
     public class Token
     {
-        double[] values = new double[0];
+        double[] values;
         string message;
 
-        public Token(TokenType tokenType, string text, string message)
+        public Token(TokenType tokenType, string text, string message) : this(tokenType, new double[0])
         {
-            TokenType = tokenType;
             this.message = message;
         }
 
