@@ -56,8 +56,7 @@ namespace MP.Statistics
             var temp = new List<double>();
             foreach (var d in values)
             {
-                double value = (double)d;
-                temp.Add(Math.Pow(value - avgar, 2));
+                temp.Add(Math.Pow(d - avgar, 2));
             }
 
             double sd = Math.Sqrt(temp.Sum() / temp.Count);
