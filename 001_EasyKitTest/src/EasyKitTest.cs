@@ -14,7 +14,7 @@ namespace EasyKitTest {
         ToolStripMenuItem myGroup = new ToolStripMenuItem();
         public void Init(MainForm mainForm) {
             this.mainForm = mainForm;
-            ToolStripMenuItem toolsMenu = mainForm.GetMenuItem(MenuItemIdentifier.PluginsMenu);
+            ToolStripMenuItem pluginsMenu = mainForm.GetMenuItem(MenuItemIdentifier.PluginsMenu);
             statItem.Text = "EasyKitTest";
             myGroup.Text = "EasyKitTest group";
             groupItem.Text = "Sub-menu Test";
@@ -26,9 +26,9 @@ namespace EasyKitTest {
 
             // In WinForms, adding the string "-" creates a separator, which keeps these entries
             // apart from earlier ones.
-            toolsMenu.DropDownItems.Add("-");
-            toolsMenu.DropDownItems.Add(statItem);
-            toolsMenu.DropDownItems.Add(myGroup);
+            pluginsMenu.DropDownItems.Add("-");
+            pluginsMenu.DropDownItems.Add(statItem);
+            pluginsMenu.DropDownItems.Add(myGroup);
             myGroup.DropDownItems.Add(groupItem);
         }
         void myItem_Click(object sender, System.EventArgs e) {
