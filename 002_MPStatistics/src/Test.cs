@@ -52,14 +52,14 @@ namespace MP.Statistics
             {
                 values[i] = arguments[i].FirstValue;
             }
-            double avgar = values.Average();
-            var temp = new List<double>();
+            double average = values.Average();
+            var squares = new List<double>();
             foreach (var d in values)
             {
-                temp.Add(Math.Pow(d - avgar, 2));
+                squares.Add(Math.Pow(d - average, 2));
             }
 
-            double sd = Math.Sqrt(temp.Sum() / temp.Count);
+            double sd = Math.Sqrt(squares.Sum() / squares.Count);
 
             // The result is a MATRIX token in both modes.
             return new Token(TokenType.MATRIX, sd);
